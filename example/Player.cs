@@ -13,7 +13,7 @@ public static class Player {
 		Load("MainMenu");
 		Console.WriteLine(Screen());
 		for (string line; !Application.quit && (line = Console.ReadLine()) != null; Console.WriteLine(Screen()))
-			try { Type(line); } catch (Exception e) { Debug.Log(e.Message); }	// as Unity does
+			Type(line);
 	}
 	public static void	Load (string name) {
 		GameObject.Scene.Clear();

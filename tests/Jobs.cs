@@ -24,7 +24,7 @@ public class Jobs {
 		Run("Quit");
 		Assert.True(Application.quit);
 	}
-	[Theory, InlineData("6", "10"), InlineData("0", "10"), InlineData("3", "0"), InlineData("3", "101")]
+	[Theory, InlineData("6", "10"), InlineData("0", "10"), InlineData("3", "0"), InlineData("3", "101"), InlineData("", "10"), InlineData("3", "x")]
 	public void	ContinueRefuses (string players, string circles) {
 		Assert.StartsWith("Custom\n", Run("Custom", "Players " + players, "Circles " + circles, "Continue"));
 	}

@@ -7,15 +7,15 @@ public class Custom : MonoBehaviour {
 	public InputField Players;
 	public	void	Continue ()
 	{
-		if (int.Parse(Players.text) <= 5 && int.Parse(Players.text) >= 1)
+		if (int.TryParse(Players.text, out int players) && players <= 5 && players >= 1)
 		{
 			if (this.Circles.text == string.Empty)
 				PlayerPrefs.SetInt("Circles", Random.Range(5, 100));
-			else if (int.Parse(this.Circles.text) >= 1 && int.Parse(this.Circles.text) <= 100)
-				PlayerPrefs.SetInt("Circles", int.Parse(this.Circles.text));
+			else if (int.TryParse(this.Circles.text, out int circles) && circles >= 1 && circles <= 100)
+				PlayerPrefs.SetInt("Circles", circles);
 			else
 				return;
-			PlayerPrefs.SetInt("Players", int.Parse(Players.text));
+			PlayerPrefs.SetInt("Players", players);
 			Application.LoadLevel("Game");
 		}
 	}
