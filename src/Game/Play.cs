@@ -61,7 +61,7 @@ public class Play : MonoBehaviour {
 		float column = Mathf.CeilToInt(Mathf.Sqrt(left)) ;
 		int curRow = 1;
 		int curColumn = 0;
-		float totalXarea = CanvasSize.sizeDelta.y - Untouchable_Total_Height;
+		float totalYarea = CanvasSize.sizeDelta.y - Untouchable_Total_Height;
         while (left > 0) {
             if (curColumn >= column) {
                 curColumn = 1;
@@ -70,7 +70,7 @@ public class Play : MonoBehaviour {
             else
                 curColumn++;
             float addx = ((CanvasSize.sizeDelta.x/column) * (curColumn - 0.5f)) - (CanvasSize.sizeDelta.x / 2);
-            float addy = ((totalXarea/row) * (row - curRow +0.5f)) - ((CanvasSize.sizeDelta.y / 2) - (TitleY.sizeDelta.y + SubY.sizeDelta.y)) ;
+            float addy = ((totalYarea/row) * (row - curRow +0.5f)) - ((CanvasSize.sizeDelta.y / 2) - (TitleY.sizeDelta.y + SubY.sizeDelta.y)) ;
             original = Instantiate(Original_Circle) as GameObject;
             original.transform.SetParent(Canvas.transform);
             original.transform.localPosition = new Vector3(addx,addy , 0);
