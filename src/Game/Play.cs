@@ -55,7 +55,7 @@ public class Play : MonoBehaviour {
 		Creation();
     }
 	public	void	Creation () {
-		GameObject original = null;
+		GameObject circle = null;
 		int left = PlayerPrefs.GetInt("Circles");
 		float row = Mathf.Round(Mathf.Sqrt(left)) ;
 		float column = Mathf.CeilToInt(Mathf.Sqrt(left)) ;
@@ -71,11 +71,11 @@ public class Play : MonoBehaviour {
                 curColumn++;
             float addx = ((CanvasSize.sizeDelta.x/column) * (curColumn - 0.5f)) - (CanvasSize.sizeDelta.x / 2);
             float addy = ((totalYarea/row) * (row - curRow +0.5f)) - ((CanvasSize.sizeDelta.y / 2) - (TitleY.sizeDelta.y + SubY.sizeDelta.y)) ;
-            original = Instantiate(Original_Circle) as GameObject;
-            original.transform.SetParent(Canvas.transform);
-            original.transform.localPosition = new Vector3(addx,addy , 0);
-            original.transform.localScale = new Vector3(1,1,1);
-            RectTransform item = original.transform as RectTransform;
+            circle = Instantiate(Original_Circle) as GameObject;
+            circle.transform.SetParent(Canvas.transform);
+            circle.transform.localPosition = new Vector3(addx,addy , 0);
+            circle.transform.localScale = new Vector3(1,1,1);
+            RectTransform item = circle.transform as RectTransform;
             int height = 275/Mathf.CeilToInt(Mathf.Sqrt(PlayerPrefs.GetInt("Circles")));
             var h = item.sizeDelta;
             h.y = height;
@@ -84,7 +84,7 @@ public class Play : MonoBehaviour {
             var w = item.sizeDelta;
             w.x = width;
             item.sizeDelta = w;
-			original.name = "Circle " + curRow + ":" + curColumn;
+			circle.name = "Circle " + curRow + ":" + curColumn;
             left--;
         }
 		if (CurrentPlayer == PlayerPrefs.GetInt("Players"))
